@@ -74,28 +74,16 @@ namespace Tests
 			return await response.Content.ReadAsStringAsync();
 		}
 
-		[Test]
-		public async Task WebForm2SaysTheStringsDiffer()
+		// WebForm2: the strings differ; 3: the indexes; 4: the unchanged and the inserted sentence;
+		// 5: the whole join and the join of two from index 1; 8: its own html page.
+		[TestCase("WebForm2.aspx", "str1和str2值不相同。")]
+		[TestCase("WebForm3.aspx", "0<br>15<br>-1<br>")]
+		[TestCase("WebForm4.aspx", "I am from China<br>I am from Beijing,China<br>")]
+		[TestCase("WebForm5.aspx", "时尚,流星,畅想,未来,今朝,希望<br>流星,畅想<br>")]
+		[TestCase("WebForm8.aspx", "<html><head><title>自动创建网页</title></head><body>这是自动生成的网页！</body></html>")]
+		public async Task PageWritesItsOutput(string page, string output)
 		{
-			Assert.That(await Get("WebForm2.aspx"), Is.EqualTo("str1和str2值不相同。"));
-		}
-
-		[Test]
-		public async Task WebForm3WritesTheIndexes()
-		{
-			Assert.That(await Get("WebForm3.aspx"), Is.EqualTo("0<br>15<br>-1<br>"));
-		}
-
-		[Test]
-		public async Task WebForm4WritesTheUnchangedAndTheInsertedSentence()
-		{
-			Assert.That(await Get("WebForm4.aspx"), Is.EqualTo("I am from China<br>I am from Beijing,China<br>"));
-		}
-
-		[Test]
-		public async Task WebForm5WritesBothJoins()
-		{
-			Assert.That(await Get("WebForm5.aspx"), Is.EqualTo("时尚,流星,畅想,未来,今朝,希望<br>流星,畅想<br>"));
+			Assert.That(await Get(page), Is.EqualTo(output));
 		}
 
 		[Test]
@@ -121,13 +109,6 @@ namespace Tests
 				+ "获取该页面目录下的一个文件的路径：" + r + "src/Pic/bg.bmp<br>"
 				+ "获取该页面目录父目录中的一个文件的路径：" + r + "Pic/bg.bmp<br>"
 				+ "获取该网站所在目录下的一个文件：" + r + "Web.Config<br>"));
-		}
-
-		[Test]
-		public async Task WebForm8WritesItsOwnPage()
-		{
-			Assert.That(await Get("WebForm8.aspx"), Is.EqualTo(
-				"<html><head><title>自动创建网页</title></head><body>这是自动生成的网页！</body></html>"));
 		}
 
 		[Test]

@@ -6,7 +6,6 @@ using System.Net;
 using System.Net.Http;
 using System.Net.Sockets;
 using System.Text.RegularExpressions;
-using System.Threading;
 using System.Threading.Tasks;
 using NUnit.Framework;
 
@@ -49,7 +48,7 @@ namespace Tests
 				}
 				catch (HttpRequestException) { }
 				Assert.That(DateTime.Now, Is.LessThan(deadline), "the back end did not answer");
-				Thread.Sleep(500);
+				await Task.Delay(500);
 			}
 		}
 

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Text;
 using Calvato.Data.Minosse.Test;
 using NUnit.Framework;
 
@@ -49,6 +50,25 @@ namespace Tests
 				header = thisHeader;
 			}
 			Assert.That(File.ReadAllText(Path.Combine(folder.FullName, names[2])), Is.EqualTo(texts[2]));
+		}
+
+		[Test]
+		public void WriteFileCopyKeepsEachFilesEncoding()
+		{
+			DirectoryInfo folder = Directory.CreateDirectory(@"C:\Progetti\Test\Minosse\Client");
+			Encoding[] encodings = { Encoding.Unicode, Encoding.Latin1 };
+			for (int i = 0; i < encodings.Length; i++)
+				File.WriteAllText(Path.Combine(folder.FullName, i + ".cs"), "// Già così\n", encodings[i]);
+
+			new CodeCopy().WriteFileCopy();
+
+			for (int i = 0; i < encodings.Length; i++)
+			{
+				byte[] bytes = File.ReadAllBytes(Path.Combine(folder.FullName, i + ".cs"));
+				string text = encodings[i].GetString(bytes, encodings[i].Preamble.Length, bytes.Length - encodings[i].Preamble.Length);
+				StringAssert.StartsWith("/// Minosse SQL Relational DataBase Management System.\r\n", text);
+				StringAssert.EndsWith("///\r\n\r\n// Già così\n", text);
+			}
 		}
 
 		[Test]

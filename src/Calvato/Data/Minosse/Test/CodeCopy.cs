@@ -14,23 +14,23 @@ namespace Calvato.Data.Minosse.Test {
 			foreach (FileInfo file in files) {
 				Console.Out.WriteLine("Writing copyright to file " + folder.Name + @"\" + file.FullName);
 
-				// The true argument lets a byte order mark pick the encoding; the writer below
-				// always uses the StreamWriter default, so a file read as another encoding is
-				// rewritten in that default.
-				StreamReader reader = new StreamReader(file.FullName, true);
+				// The true argument lets a byte order mark pick the encoding; a file without one is
+				// read as ISO-8859-1, which keeps every byte, and the writer below uses the same
+				// encoding, so each file is rewritten in its own encoding.
+				StreamReader reader = new StreamReader(file.FullName, Encoding.GetEncoding("iso-8859-1"), true);
 
 				String strFile = reader.ReadToEnd();
+				Encoding encoding = reader.CurrentEncoding;
 
 				// Close and clean up the StreamReader
 				reader.Close();
 
 				// The reader is closed first so the file is not held open while it is reopened for
 				// writing.
-				FileStream stream = new FileStream(file.FullName, FileMode.Open, FileAccess.ReadWrite);
+				FileStream stream = new FileStream(file.FullName, FileMode.Truncate, FileAccess.ReadWrite);
 
-				// FileMode.Open writes over the existing bytes from the start; the new text is
-				// longer by the header, so no old tail is left behind.
-				StreamWriter writer = new StreamWriter(stream);
+				// FileMode.Truncate empties the file first, so no old tail is left behind.
+				StreamWriter writer = new StreamWriter(stream, encoding);
 
 				// Running this twice puts a second header on every file, since nothing checks for
 				// one already present.

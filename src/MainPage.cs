@@ -18,10 +18,10 @@ namespace test
         public MainPage()
         {
             InitializeComponent();
-            // LoadLines fills pc, which LoadEillpse reads, so it must run first; with pc empty no
+            // LoadLines fills pc, which LoadEllipse reads, so it must run first; with pc empty no
             // dots are drawn. The line is also added first, so the dots draw over it.
             this.LoadLines();
-            this.LoadEillpse();
+            this.LoadEllipse();
             this.BuildText();
         }
         private void BuildText()
@@ -87,7 +87,7 @@ namespace test
         /// <summary>
         /// 绘制多个节点
         /// </summary>
-        private void LoadEillpse()
+        private void LoadEllipse()
         {
             // i numbers the points from 1 in pc order for the tooltip.
             int i = 1;
@@ -103,9 +103,7 @@ namespace test
 
                 // Shifting by half the size centres the 10x10 dot on the point; for example, (60,
                 // 320) gives a margin of (55, 315).
-                var tmpX = item.X - elp.Width / 2;
-                var tmpy = item.Y - elp.Height / 2;
-                elp.Margin = new Thickness(tmpX, tmpy, 0, 0);
+                elp.Margin = new Thickness(item.X - elp.Width / 2, item.Y - elp.Height / 2, 0, 0);
                 ToolTipService.SetToolTip(elp, string.Format("这是{0}月份的数据({1})", i,item.X*item.Y));
                 this.LayoutRoot.Children.Add(elp);
                 i++;

@@ -10,7 +10,6 @@ namespace Calvato.Data.Minosse.Test {
 			
 			FileInfo[] files = folder.GetFiles("*.cs");
 
-			int i=0;
 			foreach (FileInfo file in files) {
 				Console.Out.WriteLine("Writing copyright to file " + folder.Name + @"\" + file.FullName);
 
@@ -40,8 +39,6 @@ namespace Calvato.Data.Minosse.Test {
 
 				// Close and clean up the StreamWriter
 				writer.Close();
-
-				i++;
 			}
 		}
 
